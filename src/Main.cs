@@ -76,7 +76,7 @@ namespace AlbeLix
                 {
                     CT[i].rbPOWERON.Checked = true;
                 }
-                else if (ctcp.serialBuffer[4] == 0x31)
+                else if (ctcp.serialBuffer[4] == 0x30)
                 {
                     CT[i].rbPOWEROFF.Checked = true;
                 }

@@ -525,6 +525,7 @@ namespace AlbeLix
             this.dgvMacAddress.Size = new System.Drawing.Size(168, 22);
             this.dgvMacAddress.TabIndex = 11;
             this.dgvMacAddress.TabStop = false;
+            this.dgvMacAddress.SelectionChanged += new System.EventHandler(this.GridView_SelectionChanged);
             // 
             // rbDHCP_Off
             // 

@@ -123,10 +123,9 @@ namespace AlbeLix
 				}
 				foreach (UnicastIPAddressInformation unicastAddress in networkInterface.GetIPProperties().UnicastAddresses)
 				{
-					// GetHashCode of an IPv4 address is its 32-bit value with the first octet in
-					// the low byte. This test keeps only masks whose first two octets are 255,
-					// such as 255.255.x.x.
-					if (unicastAddress.IPv4Mask != null && (unicastAddress.IPv4Mask.GetHashCode() & 0xFFFF) == 65535)
+					// The first two octets of the mask's own bytes, read together. This test keeps
+					// only masks whose first two octets are 255, such as 255.255.x.x.
+					if (unicastAddress.IPv4Mask != null && BitConverter.ToUInt16(unicastAddress.IPv4Mask.GetAddressBytes(), 0) == 65535)
 					{
 						addr.Add(unicastAddress.Address);
 						mask.Add(unicastAddress.IPv4Mask);
@@ -220,7 +219,7 @@ namespace AlbeLix
 					}
 				}
 			}
-			catch (Exception ex)
+			catch (Exception ex) when (!(ex is ThreadAbortException))
 			{
 				MessageBox.Show(ex.Message);
 			}
@@ -254,7 +253,7 @@ namespace AlbeLix
 					ThisIP = myip;
 					_ = new IPEndPoint(myip, 3009);
 					UdpClient udpClient = new UdpClient(AddressFamily.InterNetwork);
-					IPEndPoint remoteEP = new IPEndPoint(IPAddress.Broadcast, 3009);
+					IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SearchAddress), 3009);
 					try
 					{
 						byte[] bytes = Encoding.ASCII.GetBytes("wQBM");
@@ -282,8 +281,8 @@ namespace AlbeLix
 				return false;
 			}
 			client[idx] = new TcpClient();
-			// Wait at most 2 seconds for the connect. On timeout the socket is closed and the slot
-			// stays filled with the closed client, so Connected still reports true.
+			// Wait at most 2 seconds for the connect. On timeout or failure the socket is closed and
+			// the slot is cleared, so Connected reports false.
 			IAsyncResult asyncResult = client[idx].BeginConnect(server, port, null, null);
 			WaitHandle asyncWaitHandle = asyncResult.AsyncWaitHandle;
 			try
@@ -291,6 +290,7 @@ namespace AlbeLix
 				if (!asyncResult.AsyncWaitHandle.WaitOne(2000))
 				{
 					client[idx].Close();
+					client[idx] = null;
 					MessageBox.Show("Target IP(" + server + ") is the invalied address.", "Error", MessageBoxButtons.OK);
 					return false;
 				}
@@ -308,6 +308,8 @@ namespace AlbeLix
 			}
 			catch (Exception ex)
 			{
+				client[idx].Close();
+				client[idx] = null;
 				MessageBox.Show(ex.Message);
 				return false;
 			}
