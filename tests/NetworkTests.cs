@@ -9,6 +9,8 @@ namespace AlbeLix.Tests
     {
         static readonly byte[] Request = { 0xFF, 0xFE, 0x06, 0x00, 0x51, 0xAE };
 
+        static readonly byte[] Reply = { 0xFF, 0xFE, 0x21, 0x00, 0x51, 0xAE };
+
         // ID BOARD1, MAC 00 1A 2B 3C 4D 5E, IP 10.77.0.2, gateway 10.77.0.1, mask 255.255.255.0, DHCP on.
         static readonly byte[] Settings =
         {
@@ -21,7 +23,7 @@ namespace AlbeLix.Tests
         {
             board = Ui.Open("ctmsiNETWORK");
             Assert.Equal(Request, Ui.Read(board, 6));
-            Ui.Write(board, new byte[] { 0xFF, 0xFE, 0x21, 0x00, 0x51, 0xAE }.Concat(Settings).ToArray());
+            Ui.Write(board, Reply.Concat(Settings).ToArray());
             Network network = Ui.Main.NT[0];
             Assert.True(Ui.Until(() => Ui.Find<TextBox>(network, "tbNetworkID").Text.StartsWith("BOARD1")));
             return network;
@@ -46,6 +48,8 @@ namespace AlbeLix.Tests
 
                 Ui.Click(network, "btLoad");
                 Assert.Equal(Request, Ui.Read(board, 6));
+                Ui.Write(board, Reply.Concat(Settings.Take(26)).Concat(new byte[] { 0 }).ToArray());
+                Assert.True(Ui.Until(() => Ui.Find<RadioButton>(network, "rbDHCP_Off").Checked));
                 network.Close();
             });
         }
