@@ -33,11 +33,11 @@ namespace AlbeLix
 
         private void Control_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling after Hide keeps this form alive for reuse; only the connection at IDX is
-            // closed.
+            // Cancelling a user's close after Hide keeps this form alive for reuse; an exit or
+            // shutdown goes on. Either way the connection at IDX is closed.
             p.ctcp.Close(IDX);
             Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         private void btGET_POWER_Click(object sender, EventArgs e)
@@ -146,9 +146,9 @@ namespace AlbeLix
             // Non-ASCII characters become '?' and fail the hex check below.
             byte[] data = Encoding.ASCII.GetBytes(tbCOMMAND.Text);
 
-            int[] d = new int[100];
+            int[] d = new int[data.Length];
 
-            byte[] s = new byte[50];
+            byte[] s = new byte[data.Length / 2];
 
             if (data.Length == 0)
             {

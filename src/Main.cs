@@ -34,11 +34,12 @@ namespace AlbeLix
         {
             System.Text.Encoding enc = System.Text.Encoding.ASCII;// String 으로 변환
             Char[] charArray = new Char[16];								             //Asp,Id
-            // ID is the first 8 bytes and the model name the first 10 bytes, both read as ASCII.
+            // ID is the first 8 bytes and the model name the first 10 bytes, both read as ASCII,
+            // with the trailing NUL characters of the 16-char buffer dropped.
             enc.GetChars(ctcp.link[ListCnt].ID, 0, 8, charArray, 0);
-            string stID = new String(charArray);
+            string stID = new String(charArray).TrimEnd('\0');
             enc.GetChars(ctcp.link[ListCnt].Version, 0, 10, charArray, 0); //model Name
-            string stVersion = new String(charArray);
+            string stVersion = new String(charArray).TrimEnd('\0');
             string stMac;//Mac
             // Bytes 00 1A 2B 3C 4D 5E show as "00.1A.2B.3C.4D.5E".
             stMac = string.Format("{0:X2}.{1:X2}.{2:X2}.{3:X2}.{4:X2}.{5:X2}", ctcp.link[ListCnt].Mac[0], ctcp.link[ListCnt].Mac[1], ctcp.link[ListCnt].Mac[2], ctcp.link[ListCnt].Mac[3], ctcp.link[ListCnt].Mac[4], ctcp.link[ListCnt].Mac[5]);
@@ -67,8 +68,8 @@ namespace AlbeLix
         }
         public void GetSerial()
         {
-            // Byte 0 is the list row of the sending device, byte 1 the reply length, and the reply
-            // itself starts at byte 2.
+            // Byte 0 is the list row of the sending device, byte 1 the low byte of the reply length
+            // (serialLength holds all of it), and the reply itself starts at byte 2.
             int i = ctcp.serialBuffer[0];
             if (ctcp.serialBuffer[2] == 0xC8 && ctcp.serialBuffer[3] == 0x3F)
             {// Power status
@@ -122,9 +123,9 @@ namespace AlbeLix
                 }
             }
             CT[i].tbRS.Text = "";// The Read command data
-            // Shows the raw reply as hex, serialBuffer[1] bytes from index 2. A 3-byte reply C8 3F
+            // Shows the raw reply as hex, serialLength bytes from index 2. A 3-byte reply C8 3F
             // 31 shows as "C83F31".
-            for (int k = 0; k < ctcp.serialBuffer[1]; k++) CT[i].tbRS.Text += string.Format("{0:X2}", ctcp.serialBuffer[k + 2]);
+            for (int k = 0; k < ctcp.serialLength; k++) CT[i].tbRS.Text += string.Format("{0:X2}", ctcp.serialBuffer[k + 2]);
         }
         public void SetDataFromAspboard(byte[] data)
         {// aspboard network infomation received and dispalyed in a network dialog

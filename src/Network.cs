@@ -98,6 +98,11 @@ namespace AlbeLix
             mtbIpAddress.InsertKeyMode = InsertKeyMode.Overwrite;
             mtbSubnet.InsertKeyMode = InsertKeyMode.Overwrite;
             mtbGateway.InsertKeyMode = InsertKeyMode.Overwrite;
+            // A mask's dots are decimal separators of its culture, so the invariant culture keeps
+            // them dots under any locale.
+            mtbIpAddress.Culture = System.Globalization.CultureInfo.InvariantCulture;
+            mtbSubnet.Culture = System.Globalization.CultureInfo.InvariantCulture;
+            mtbGateway.Culture = System.Globalization.CultureInfo.InvariantCulture;
 
             string [] SplitText;
             SplitText = this.Text.Split(',');
@@ -112,10 +117,10 @@ namespace AlbeLix
             p.ctcp.Close(IDX);
 
             this.Hide();
-            // The close is cancelled and the form hidden, so this instance and its cAspFlash stay
-            // usable. The connection for IDX is closed first on every close through the window
-            // frame.
-            e.Cancel = true;
+            // A user's close is cancelled and the form hidden, so this instance and its cAspFlash
+            // stay usable; an exit or shutdown goes on. The connection for IDX is closed first on
+            // every close.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         /// <summary>

@@ -263,6 +263,7 @@ namespace AlbeLix
 					}
 					catch (Exception ex)
 					{
+						udpClient.Close();
 						MessageBox.Show(ex.Message);
 						break;
 					}
@@ -585,8 +586,7 @@ namespace AlbeLix
 					bwReceiver.DoWork += StartReceive49;
 				}
 				bwReceiver.RunWorkerAsync();
-				// The buffer is cleared after the worker is started, so it may race with the first
-				// read.
+				// The shared buffer is only cleared here; each read fills a buffer of its own.
 				Array.Clear(tmpBuffer, 0, tmpBuffer.Length);
 			}
 			catch (Exception ex)
@@ -595,31 +595,32 @@ namespace AlbeLix
 			}
 		}
 
-		private void ExecuteReceive(int idx, int readBytes)
+		private void ExecuteReceive(int idx, byte[] buffer, int readBytes)
 		{
 			try
 			{
 				// Reply frames start 0xFF 0xFE and carry a command byte at [4] whose bitwise
 				// complement sits at [5]. Only a frame with that header and [3] at most 3 counts
 				// as a config reply; any other chunk is passed on as serial data.
-				if (tmpBuffer[0] == byte.MaxValue && tmpBuffer[1] == 254 && tmpBuffer[3] <= 3 && (tmpBuffer[5] ^ tmpBuffer[4]) == 255)
+				if (buffer[0] == byte.MaxValue && buffer[1] == 254 && buffer[3] <= 3 && (buffer[5] ^ buffer[4]) == 255)
 				{
-					_ = tmpBuffer[2];
-					_ = tmpBuffer[3];
-					byte b = tmpBuffer[4];
+					_ = buffer[2];
+					_ = buffer[3];
+					byte b = buffer[4];
 					if (b == 81)
 					{
-						p.BeginInvoke(new InvokeDelegate(InvokeMethod_IP_Config));
+						p.BeginInvoke(new Action<byte[]>(InvokeMethod_IP_Config), buffer);
 					}
 					return;
 				}
-				// serialBuffer is a two-byte header (index, then count) followed by the payload.
-				// readBytes can reach 1512, so a full read would run past the 1512-byte target and
-				// throw; a count over 255 would also not fit in serialBuffer[1].
-				Buffer.BlockCopy(tmpBuffer, 0, serialBuffer, 2, readBytes);
-				serialBuffer[0] = (byte)idx;
-				serialBuffer[1] = (byte)readBytes;
-				p.BeginInvoke(new InvokeDelegate(InvokeMethod_Serial));
+				// Each chunk gets a serial buffer of its own: a two-byte header (index, then the
+				// count's low byte) followed by the payload, with room for a full read. The whole
+				// count is handed on beside it.
+				byte[] serial = new byte[buffer.Length + 2];
+				Buffer.BlockCopy(buffer, 0, serial, 2, readBytes);
+				serial[0] = (byte)idx;
+				serial[1] = (byte)readBytes;
+				p.BeginInvoke(new Action<byte[], int>(InvokeMethod_Serial), serial, readBytes);
 			}
 			catch (Exception ex)
 			{
@@ -634,12 +635,12 @@ namespace AlbeLix
 			while (Connected(idx))
 			{
 				int num = 0;
+				// Each read fills a new buffer, which is handed on to the UI-thread handlers, so
+				// no later read on any link can overwrite the bytes before they are handled.
+				byte[] buffer = new byte[tmpBuffer.Length];
 				try
 				{
-					// Every link reads into the one shared tmpBuffer, and the UI-thread handlers
-					// read it later through BeginInvoke. A later read on any link can therefore
-					// overwrite the bytes before they are handled.
-					num = stream[idx].Read(tmpBuffer, 0, tmpBuffer.Length);
+					num = stream[idx].Read(buffer, 0, buffer.Length);
 					if (num == 0)
 					{
 						break;
@@ -649,7 +650,7 @@ namespace AlbeLix
 				{
 					break;
 				}
-				ExecuteReceive(idx, num);
+				ExecuteReceive(idx, buffer, num);
 			}
 		}
 
@@ -911,14 +912,16 @@ namespace AlbeLix
 		{
 		}
 
-		public void InvokeMethod_Serial()
+		public void InvokeMethod_Serial(byte[] data, int length)
 		{
+			serialBuffer = data;
+			serialLength = length;
 			p.GetSerial();
 		}
 
-		public void InvokeMethod_IP_Config()
+		public void InvokeMethod_IP_Config(byte[] data)
 		{
-			p.SetDataFromAspboard(tmpBuffer);
+			p.SetDataFromAspboard(data);
 		}
 
 		public void InvokeMethod_Search(Label myl, byte[] cc, IPAddress ip)
@@ -939,10 +942,9 @@ namespace AlbeLix
 			if (cc.Length > 12)
 			{
 				Array.Copy(cc, 12, link[IinkCnt].Mac, 0, 6);
-				// These two bytes go through the ASCII decode, so any byte above 0x7F becomes '?'
-				// (63). Mac and Version are copied from the raw bytes instead.
-				link[IinkCnt].DHCP = (byte)array[18];
-				link[IinkCnt].SetID = (byte)array[19];
+				// Like Mac and Version, these two bytes are taken from the raw reply.
+				link[IinkCnt].DHCP = cc[18];
+				link[IinkCnt].SetID = cc[19];
 				Array.Copy(cc, 20, link[IinkCnt].Version, 0, 10);
 			}
 			p.AddList(IinkCnt);

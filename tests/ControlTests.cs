@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -58,7 +60,39 @@ namespace AlbeLix.Tests
                 Ui.Write(board, 0x98, 0x3F, 0x45, 0x32);
                 Assert.True(Ui.Until(() => control.tbRS.Text == "983F4532"));
                 Assert.True(control.rbSDI2.Checked);
+                // A reply longer than 255 bytes.
+                Ui.Write(board, Enumerable.Repeat((byte)0x11, 300).ToArray());
+                Assert.True(Ui.Until(() => control.tbRS.Text == string.Concat(Enumerable.Repeat("11", 300))));
                 control.Close();
+            });
+        }
+
+        [Fact]
+        public void Replies_that_come_together_on_several_links_each_reach_their_own_dialog()
+        {
+            Ui.Run(() =>
+            {
+                byte[] reply = Ui.SearchReply("BOARD1", new byte[6], "MODEL");
+                Ui.Search(("127.0.0.1", reply), ("127.0.0.1", reply), ("127.0.0.1", reply));
+                NetworkStream first = Ui.Accept(0, "ctmsiCONTROL"), second = Ui.Accept(1, "ctmsiCONTROL");
+                NetworkStream third = Ui.Accept(2, "ctmsiNETWORK");
+                Ui.Read(third, 6);
+
+                // The window handles none of them until all three have been read.
+                Ui.Write(third, NetworkTests.Reply.Concat(NetworkTests.Settings).ToArray());
+                Thread.Sleep(300);
+                Ui.Write(first, 0xC8, 0x3F, 0x31);
+                Thread.Sleep(300);
+                Ui.Write(second, 0x98, 0x3F, 0x42, 0x31);
+                Thread.Sleep(300);
+                Assert.True(Ui.Until(() => Ui.Main.CT[1].tbRS.Text == "983F4231"));
+                Ui.Pump(300);
+                Assert.Equal("C83F31", Ui.Main.CT[0].tbRS.Text);
+                Assert.True(Ui.Main.CT[0].rbPOWERON.Checked);
+                Assert.StartsWith("BOARD1", Ui.Find<TextBox>(Ui.Main.NT[2], "tbNetworkID").Text);
+                Ui.Main.CT[0].Close();
+                Ui.Main.CT[1].Close();
+                Ui.Main.NT[2].Close();
             });
         }
 

@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.Linq;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,10 +11,10 @@ namespace AlbeLix.Tests
     {
         static readonly byte[] Request = { 0xFF, 0xFE, 0x06, 0x00, 0x51, 0xAE };
 
-        static readonly byte[] Reply = { 0xFF, 0xFE, 0x21, 0x00, 0x51, 0xAE };
+        internal static readonly byte[] Reply = { 0xFF, 0xFE, 0x21, 0x00, 0x51, 0xAE };
 
         // ID BOARD1, MAC 00 1A 2B 3C 4D 5E, IP 10.77.0.2, gateway 10.77.0.1, mask 255.255.255.0, DHCP on.
-        static readonly byte[] Settings =
+        internal static readonly byte[] Settings =
         {
             0x42, 0x4F, 0x41, 0x52, 0x44, 0x31, 0x00, 0x00, 0x00, 0x1A, 0x2B, 0x3C, 0x4D, 0x5E,
             10, 77, 0, 2, 10, 77, 0, 1, 255, 255, 255, 0, 1
@@ -59,7 +61,19 @@ namespace AlbeLix.Tests
         {
             Ui.Run(() =>
             {
-                Network network = Open(out NetworkStream board);
+                // The dialog is made under a locale whose decimal separator is a comma.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Network network;
+                NetworkStream board;
+                try
+                {
+                    network = Open(out board);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Ui.Find<RadioButton>(network, "rbDHCP_Off").Checked = true;
                 Ui.Find<TextBox>(network, "tbNetworkID").Text = "NEWNAME-LONG";
                 Ui.Find<MaskedTextBox>(network, "mtbIpAddress").Text = "010.077.000.009";

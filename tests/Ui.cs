@@ -145,7 +145,13 @@ namespace AlbeLix.Tests
         public static NetworkStream Open(string item)
         {
             Search(("127.0.0.1", SearchReply("BOARD1", new byte[6], "MODEL")));
-            Choose(0, item);
+            return Accept(0, item);
+        }
+
+        /// <summary>Chooses a context menu item on a row of a board on 127.0.0.1, and returns the board's end of the connection.</summary>
+        public static NetworkStream Accept(int row, string item)
+        {
+            Choose(row, item);
             TcpListener port = item == "ctmsiCONTROL" ? serialPort : networkPort;
             Assert.True(Until(port.Pending));
             TcpClient board = null;
