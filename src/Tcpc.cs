@@ -45,9 +45,9 @@ namespace AlbeLix
 
 		public delegate void InvokeDelegate();
 
-		public delegate void MyDelegate(Label myl, byte[] cc, IPAddress ip);
+		public delegate void MyDelegate(Label myl, byte[] reply, IPAddress ip);
 
-		public int IinkCnt;
+		public int LinkCnt;
 
 		public int PRCCnt;
 
@@ -140,7 +140,7 @@ namespace AlbeLix
 			timer.Tick += Timer_TickTask;
 			timer.Start();
 			// Both tables keep 100 preallocated Link objects, so the search handler can write
-			// straight into link[IinkCnt] without a null check.
+			// straight into link[LinkCnt] without a null check.
 			for (int j = 0; j < 100; j++)
 			{
 				link[j] = new Link();
@@ -150,7 +150,7 @@ namespace AlbeLix
 
 		public void ClearLinkdata()
 		{
-			IinkCnt = 0;
+			LinkCnt = 0;
 			for (int i = 0; i < 100; i++)
 			{
 				link[i] = new Link();
@@ -200,16 +200,14 @@ namespace AlbeLix
 				{
 					try
 					{
-						byte[] array = rclient.Receive(ref remoteEP);
-						Encoding.UTF8.GetString(array);
-						object obj = new Label();
-						object[] args = { obj, array, remoteEP.Address };
+						byte[] datagram = rclient.Receive(ref remoteEP);
+						object[] args = { new Label(), datagram, remoteEP.Address };
 						// The first four bytes must be the ASCII tag "QBOX". Anything else on port
 						// 3009, including this program's own "wQBM" broadcast, is ignored. An
 						// empty datagram throws here, and the inner catch swallows it.
-						if (array[0] == 81 && array[1] == 66 && array[2] == 79 && array[3] == 88)
+						if (datagram[0] == 81 && datagram[1] == 66 && datagram[2] == 79 && datagram[3] == 88)
 						{
-							// Replies are appended on the UI thread so that IinkCnt and link are
+							// Replies are appended on the UI thread so that LinkCnt and link are
 							// only ever changed on one thread.
 							p.BeginInvoke(new MyDelegate(InvokeMethod_Search), args);
 						}
@@ -228,7 +226,7 @@ namespace AlbeLix
 		public void FindDevice(IPAddress myip)
 		{
 			IEnumerator enumerator = mask.GetEnumerator();
-			IinkCnt = 0;
+			LinkCnt = 0;
 			PRCCnt = 0;
 			// Replies are accepted for 5 ticks of the 1-second timer. After that Timer_TickTask
 			// closes the UDP socket, which ends ReceiveData, and the check below starts a new
@@ -245,13 +243,11 @@ namespace AlbeLix
 				// mask is filled in step with addr, so the enumerator stays on the mask that
 				// matches the current address.
 				enumerator.MoveNext();
-				_ = (IPAddress)enumerator.Current;
 				// This compares references, not address values, so myip has to be the same object
 				// held in addr for the broadcast to be sent.
 				if (item == myip)
 				{
 					ThisIP = myip;
-					_ = new IPEndPoint(myip, 3009);
 					UdpClient udpClient = new UdpClient(AddressFamily.InterNetwork);
 					IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SearchAddress), 3009);
 					try
@@ -333,20 +329,20 @@ namespace AlbeLix
 				// little-endian and includes the header: a 10-byte payload gives 16, sent as 0x10
 				// 0x00. Byte [5] is the complement of the command, so command 0x51 is followed by
 				// 0xAE.
-				int num = 6 + data.Length;
-				byte[] array = new byte[num];
-				byte[] array2 = new byte[6]
+				int length = 6 + data.Length;
+				byte[] frame = new byte[length];
+				byte[] header = new byte[6]
 				{
-					byte.MaxValue,
-					254,
-					(byte)num,
-					(byte)(num >> 8),
+					0xFF,
+					0xFE,
+					(byte)length,
+					(byte)(length >> 8),
 					command,
 					(byte)(~command)
 				};
-				Buffer.BlockCopy(array2, 0, array, 0, 6);
-				Buffer.BlockCopy(data, 0, array, 6, data.Length);
-				stream[idx].Write(array, 0, array.Length);
+				Buffer.BlockCopy(header, 0, frame, 0, 6);
+				Buffer.BlockCopy(data, 0, frame, 6, data.Length);
+				stream[idx].Write(frame, 0, frame.Length);
 				return true;
 			}
 			catch (Exception ex)
@@ -602,12 +598,9 @@ namespace AlbeLix
 				// Reply frames start 0xFF 0xFE and carry a command byte at [4] whose bitwise
 				// complement sits at [5]. Only a frame with that header and [3] at most 3 counts
 				// as a config reply; any other chunk is passed on as serial data.
-				if (buffer[0] == byte.MaxValue && buffer[1] == 254 && buffer[3] <= 3 && (buffer[5] ^ buffer[4]) == 255)
+				if (buffer[0] == 0xFF && buffer[1] == 0xFE && buffer[3] <= 3 && (buffer[5] ^ buffer[4]) == 255)
 				{
-					_ = buffer[2];
-					_ = buffer[3];
-					byte b = buffer[4];
-					if (b == 81)
+					if (buffer[4] == 81)
 					{
 						p.BeginInvoke(new Action<byte[]>(InvokeMethod_IP_Config), buffer);
 					}
@@ -634,14 +627,14 @@ namespace AlbeLix
 			// when a read throws. A closed stream makes Read throw, which ends the worker.
 			while (Connected(idx))
 			{
-				int num = 0;
+				int readBytes = 0;
 				// Each read fills a new buffer, which is handed on to the UI-thread handlers, so
 				// no later read on any link can overwrite the bytes before they are handled.
 				byte[] buffer = new byte[tmpBuffer.Length];
 				try
 				{
-					num = stream[idx].Read(buffer, 0, buffer.Length);
-					if (num == 0)
+					readBytes = stream[idx].Read(buffer, 0, buffer.Length);
+					if (readBytes == 0)
 					{
 						break;
 					}
@@ -650,7 +643,7 @@ namespace AlbeLix
 				{
 					break;
 				}
-				ExecuteReceive(idx, buffer, num);
+				ExecuteReceive(idx, buffer, readBytes);
 			}
 		}
 
@@ -924,31 +917,27 @@ namespace AlbeLix
 			p.SetDataFromAspboard(data);
 		}
 
-		public void InvokeMethod_Search(Label myl, byte[] cc, IPAddress ip)
+		public void InvokeMethod_Search(Label myl, byte[] reply, IPAddress ip)
 		{
 			// Only two reply sizes are used: 12 bytes (4-byte tag plus 8-byte ID) and 30 bytes or
 			// more, which add MAC, DHCP, SetID and version. Lengths 13 to 29 and replies that
 			// would push the count past the 100 slots are dropped.
-			if (cc == null || IinkCnt < 0 || IinkCnt >= link.Length || cc.Length < 12 || (cc.Length > 12 && cc.Length < 30))
+			if (reply == null || LinkCnt < 0 || LinkCnt >= link.Length || reply.Length < 12 || (reply.Length > 12 && reply.Length < 30))
 			{
 				return;
 			}
-			Encoding aSCII = Encoding.ASCII;
-			char[] array = new char[aSCII.GetCharCount(cc, 0, cc.Length)];
-			aSCII.GetChars(cc, 0, cc.Length, array, 0);
-			_ = new string(array);
-			Array.Copy(cc, 4, link[IinkCnt].ID, 0, 8);
-			link[IinkCnt].IpAddress = ip.ToString();
-			if (cc.Length > 12)
+			Array.Copy(reply, 4, link[LinkCnt].ID, 0, 8);
+			link[LinkCnt].IpAddress = ip.ToString();
+			if (reply.Length > 12)
 			{
-				Array.Copy(cc, 12, link[IinkCnt].Mac, 0, 6);
+				Array.Copy(reply, 12, link[LinkCnt].Mac, 0, 6);
 				// Like Mac and Version, these two bytes are taken from the raw reply.
-				link[IinkCnt].DHCP = cc[18];
-				link[IinkCnt].SetID = cc[19];
-				Array.Copy(cc, 20, link[IinkCnt].Version, 0, 10);
+				link[LinkCnt].DHCP = reply[18];
+				link[LinkCnt].SetID = reply[19];
+				Array.Copy(reply, 20, link[LinkCnt].Version, 0, 10);
 			}
-			p.AddList(IinkCnt);
-			IinkCnt++;
+			p.AddList(LinkCnt);
+			LinkCnt++;
 		}
 	}
 }
