@@ -9,7 +9,7 @@ namespace AlbeLix
         public System.Net.IPAddress host;
         public Control[] CT;
         public Network[] NT;
-        int ii=0;
+        int selectedRow=0;
         public Main()
         {
             ctcp = new Tcpc(this);
@@ -132,48 +132,48 @@ namespace AlbeLix
             // Fields start at offset 6 in the order ID, Mac, IP, Gateway, Subnet, followed by one
             // DHCP byte. The DHCP offset is 6 plus the five field lengths.
             int cnt = 6;
-            // Fills the dialog of the row last opened from the context menu, since ii is set
-            // there.
-            Buffer.BlockCopy(data, cnt, NT[ii].cAspFlash.ID, 0, NT[ii].cAspFlash.ID.Length);
-            cnt += NT[ii].cAspFlash.ID.Length;
-            Buffer.BlockCopy(data, cnt, NT[ii].cAspFlash.Mac, 0, NT[ii].cAspFlash.Mac.Length);
-            cnt += NT[ii].cAspFlash.Mac.Length;
-            Buffer.BlockCopy(data, cnt, NT[ii].cAspFlash.IP, 0, NT[ii].cAspFlash.IP.Length);
-            cnt += NT[ii].cAspFlash.IP.Length;
-            Buffer.BlockCopy(data, cnt, NT[ii].cAspFlash.Gateway, 0, NT[ii].cAspFlash.Gateway.Length);
-            cnt += NT[ii].cAspFlash.Gateway.Length;
-            Buffer.BlockCopy(data, cnt, NT[ii].cAspFlash.Subnet, 0, NT[ii].cAspFlash.Subnet.Length);
-            cnt += NT[ii].cAspFlash.Subnet.Length;
-            NT[ii].cAspFlash.DHCP = data[cnt];
-            NT[ii].SetData();
+            // Fills the dialog of the row last opened from the context menu, since selectedRow is
+            // set there.
+            Buffer.BlockCopy(data, cnt, NT[selectedRow].cAspFlash.ID, 0, NT[selectedRow].cAspFlash.ID.Length);
+            cnt += NT[selectedRow].cAspFlash.ID.Length;
+            Buffer.BlockCopy(data, cnt, NT[selectedRow].cAspFlash.Mac, 0, NT[selectedRow].cAspFlash.Mac.Length);
+            cnt += NT[selectedRow].cAspFlash.Mac.Length;
+            Buffer.BlockCopy(data, cnt, NT[selectedRow].cAspFlash.IP, 0, NT[selectedRow].cAspFlash.IP.Length);
+            cnt += NT[selectedRow].cAspFlash.IP.Length;
+            Buffer.BlockCopy(data, cnt, NT[selectedRow].cAspFlash.Gateway, 0, NT[selectedRow].cAspFlash.Gateway.Length);
+            cnt += NT[selectedRow].cAspFlash.Gateway.Length;
+            Buffer.BlockCopy(data, cnt, NT[selectedRow].cAspFlash.Subnet, 0, NT[selectedRow].cAspFlash.Subnet.Length);
+            cnt += NT[selectedRow].cAspFlash.Subnet.Length;
+            NT[selectedRow].cAspFlash.DHCP = data[cnt];
+            NT[selectedRow].SetData();
         }
         private void ctmsiCONTROL_Click(object sender, EventArgs e)
         {
             if (lvNetwork.SelectedItems.Count == 0) return;
-            ii = lvNetwork.FocusedItem.Index;
+            selectedRow = lvNetwork.FocusedItem.Index;
             // A row keeps one dialog at a time, so any open dialog of either kind is closed first,
             // with a short pause before the same row is reconnected.
-            if (NT[ii] != null)
+            if (NT[selectedRow] != null)
             {
-                NT[ii].Close();
+                NT[selectedRow].Close();
                 System.Threading.Thread.Sleep(100);
             }
-            if (CT[ii] != null)
+            if (CT[selectedRow] != null)
             {
-                CT[ii].Close();
+                CT[selectedRow].Close();
                 System.Threading.Thread.Sleep(100);
             }
-            CT[ii] = new Control(this);
+            CT[selectedRow] = new Control(this);
             // The title is "No, ID" of the selected row. The IP address comes from sub-item 2.
-            CT[ii].Text = lvNetwork.Items[ii].SubItems[0].Text + ", " + lvNetwork.Items[ii].SubItems[1].Text;
-            string tb = (string)lvNetwork.Items[ii].SubItems[2].Text;
-            if (ctcp.Connect(ii, tb, 9761, "Test"))
+            CT[selectedRow].Text = lvNetwork.Items[selectedRow].SubItems[0].Text + ", " + lvNetwork.Items[selectedRow].SubItems[1].Text;
+            string ipAddress = lvNetwork.Items[selectedRow].SubItems[2].Text;
+            if (ctcp.Connect(selectedRow, ipAddress, 9761, "Test"))
             {//9761 RS232, IP control port
-                CT[ii].Show();
+                CT[selectedRow].Show();
             }
             else
             {
-                MessageBox.Show(lvNetwork.Items[ii].SubItems[2].Text + " can not connect");
+                MessageBox.Show(lvNetwork.Items[selectedRow].SubItems[2].Text + " can not connect");
             }
         }
 
@@ -184,31 +184,31 @@ namespace AlbeLix
         private void ctmsiNETWORK_Click(object sender, EventArgs e)
         {
             if (lvNetwork.SelectedItems.Count == 0) return;
-            ii = lvNetwork.FocusedItem.Index;
-            if (NT[ii] != null)
+            selectedRow = lvNetwork.FocusedItem.Index;
+            if (NT[selectedRow] != null)
             {
-                NT[ii].Close();
+                NT[selectedRow].Close();
                 System.Threading.Thread.Sleep(100);
             }
-            if (CT[ii] != null)
+            if (CT[selectedRow] != null)
             {
-                CT[ii].Close();
+                CT[selectedRow].Close();
                 System.Threading.Thread.Sleep(100);
             }
-            NT[ii] = new Network(this);
-            NT[ii].Text = lvNetwork.Items[ii].SubItems[0].Text + ", " + lvNetwork.Items[ii].SubItems[1].Text;
-            string tb = (string)lvNetwork.Items[ii].SubItems[2].Text;
-            if (ctcp.Connect(ii, tb, 5009, "Test"))
+            NT[selectedRow] = new Network(this);
+            NT[selectedRow].Text = lvNetwork.Items[selectedRow].SubItems[0].Text + ", " + lvNetwork.Items[selectedRow].SubItems[1].Text;
+            string ipAddress = lvNetwork.Items[selectedRow].SubItems[2].Text;
+            if (ctcp.Connect(selectedRow, ipAddress, 5009, "Test"))
             {//Sub Tcp socket used for network config
                 // The dialog is shown before the request is sent, so it exists when the reply
                 // fills it.
-                NT[ii].Show();
+                NT[selectedRow].Show();
                 System.Threading.Thread.Sleep(200);
-                ctcp.SendIpBoard(ii, 0x51, new byte[] { });
+                ctcp.SendIpBoard(selectedRow, 0x51, new byte[] { });
             }
             else
             {// can not connect on network
-                MessageBox.Show(lvNetwork.Items[ii].SubItems[2].Text + " can not connect");
+                MessageBox.Show(lvNetwork.Items[selectedRow].SubItems[2].Text + " can not connect");
             }
         }
     }
