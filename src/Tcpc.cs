@@ -225,7 +225,6 @@ namespace AlbeLix
 
 		public void FindDevice(IPAddress myip)
 		{
-			IEnumerator enumerator = mask.GetEnumerator();
 			LinkCnt = 0;
 			PRCCnt = 0;
 			// Replies are accepted for 5 ticks of the 1-second timer. After that Timer_TickTask
@@ -240,9 +239,6 @@ namespace AlbeLix
 			}
 			foreach (IPAddress item in addr)
 			{
-				// mask is filled in step with addr, so the enumerator stays on the mask that
-				// matches the current address.
-				enumerator.MoveNext();
 				// This compares references, not address values, so myip has to be the same object
 				// held in addr for the broadcast to be sent.
 				if (item == myip)
